@@ -1,0 +1,7 @@
+using UnityEngine;
+using UniRx;
+public class BattleStateReactiveProperty : ReactiveProperty<BattleState> {
+    public BattleStateReactiveProperty () { }
+
+    public BattleStateReactiveProperty (BattleState initialValue) : base (initialValue) { }
+}
