@@ -1,0 +1,1 @@
+public enum BattleState { Ready, Battle, Result }
