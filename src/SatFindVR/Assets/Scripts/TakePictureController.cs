@@ -45,16 +45,14 @@ public class TakePictureController : MonoBehaviour
             photoTexture = new Texture2D(Screen.width, Screen.width);
             photoTexture.ReadPixels(new Rect(0, (Screen.height - screenBottomOffset - Screen.width) / 2+ screenBottomOffset, Screen.width, Screen.width), 0, 0);
             photoTexture.Apply();
-            byte[] val = ImageConversion.EncodeToPNG(photoTexture);
-             System.IO.File.WriteAllBytes(Application.persistentDataPath + "/get.png", val);
+            System.IO.File.WriteAllBytes(Application.persistentDataPath + "/get.png", ImageConversion.EncodeToPNG(photoTexture));
          }
         else
         {
             photoTexture = new Texture2D(Screen.height - screenBottomOffset, Screen.height - screenBottomOffset);
             photoTexture.ReadPixels(new Rect(Screen.width / 2 - (Screen.height- screenBottomOffset) / 2, screenBottomOffset, Screen.height- screenBottomOffset, Screen.height- screenBottomOffset), 0, 0);            
             photoTexture.Apply();
-            byte[] val2 = ImageConversion.EncodeToPNG(photoTexture);
-            System.IO.File.WriteAllBytes(Application.persistentDataPath + "/get.png", val2);
+            System.IO.File.WriteAllBytes(Application.persistentDataPath + "/get.png", ImageConversion.EncodeToPNG(photoTexture));
         }
 
         yield return new WaitForSeconds(0.1f);
