@@ -31,7 +31,7 @@ public class TakePictureController : MonoBehaviour
 
     private void TapShotButton()
     {
-        this.rootCanvas.GetComponent<Canvas>().enabled = false;
+        this.rootCanvas.enabled = false;
         Camera.main.GetComponent<AudioManager>().PlayShutter();
         StartCoroutine(LoadScreenshot());
     }
@@ -57,7 +57,7 @@ public class TakePictureController : MonoBehaviour
 
         yield return new WaitForSeconds(0.1f);
 
-        this.rootCanvas.GetComponent<Canvas>().enabled = true;
+        this.rootCanvas.enabled = true;
         this.tapShotButoton.OnNext(UniRx.Unit.Default);
         yield break;
     }
