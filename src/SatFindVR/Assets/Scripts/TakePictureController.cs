@@ -59,7 +59,6 @@ public class TakePictureController : MonoBehaviour
 
         this.rootCanvas.enabled = true;
         this.tapShotButoton.OnNext(UniRx.Unit.Default);
-        yield break;
     }
 
     public Texture2D GetTexture()
